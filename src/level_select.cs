@@ -49,19 +49,22 @@ public class level_select : UnityEngine.MonoBehaviour {
         level_3 = UnityEngine.PlayerPrefs.GetString("level3Status");
         level_4 = UnityEngine.PlayerPrefs.GetString("level4Status");
         level_5 = UnityEngine.PlayerPrefs.GetString("level5Status");
-        // Saving "locked" here only changes the stored value; the field keeps the empty value
-        // until the next frame reads it again.
+        // A missing status is saved as "locked", and the field takes it too for this frame.
         if ((level_2 == string.Empty)) {
             UnityEngine.PlayerPrefs.SetString("level2Status", "locked");
+            level_2 = "locked";
         }
         if ((level_3 == string.Empty)) {
             UnityEngine.PlayerPrefs.SetString("level3Status", "locked");
+            level_3 = "locked";
         }
         if ((level_4 == string.Empty)) {
             UnityEngine.PlayerPrefs.SetString("level4Status", "locked");
+            level_4 = "locked";
         }
         if ((level_5 == string.Empty)) {
             UnityEngine.PlayerPrefs.SetString("level5Status", "locked");
+            level_5 = "locked";
         }
         // Any stored value other than "locked" picks the unlocked image.
         if ((level_2 == "locked")) {

@@ -25,6 +25,7 @@ public class LevelSelectTests {
     
     [Fact]
     public void MissingStatusIsSavedLocked() {
+        Assert.Equal(new[] { "level_2L", "level_3L", "level_4L", "level_5L" }, Run("", "\n").Skip(1).Select(line => line.Split(' ')[3]));
         Run("level3Status=unlocked\n", "\n");
         Assert.Equal("locked", PlayerPrefs.GetString("level2Status"));
         Assert.Equal("unlocked", PlayerPrefs.GetString("level3Status"));

@@ -1,4 +1,4 @@
-[System.Serializable()]
+[System.Serializable]
 public class level_select : UnityEngine.MonoBehaviour {
     
     public UnityEngine.Texture level1;
